@@ -1,0 +1,96 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Diagnostics;
+using System.Text.RegularExpressions;
+
+namespace HamCheck
+{
+	/// <summary>
+	/// One question as presented in an exam, with its answers and the candidate's choice.
+	/// </summary>
+	[DebuggerDisplay("{Question.Text}")]
+	public class ExamItem
+	{
+		internal ExamItem(ExamQuestion question, ReadOnlyCollection<ExamAnswer> answers, ExamGroup group)
+		{
+			this.Question = question;
+			this.Answers = answers;
+			this.Group = group;
+		}
+
+		#region Public Properties
+
+		public ExamQuestion Question { get; }
+		/// <summary>
+		/// Answers are held as given, so their order is the order SelectedAnswerIndex refers to.
+		/// </summary>
+		public ReadOnlyCollection<ExamAnswer> Answers { get; }
+		/// <summary>
+		/// Null means unanswered; otherwise an index into Answers, not range-checked here.
+		/// </summary>
+		public int? SelectedAnswerIndex { get; set; }
+		public ExamGroup Group { get; }
+		#endregion
+	}
+
+	/// <summary>
+	/// Groups of one subelement, in insertion order; only code in this assembly can add.
+	/// </summary>
+	[DebuggerDisplay("{Count} groups")]
+	public class ExamGroups: IEnumerable<ExamGroup>
+	{
+		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
+		private readonly List<ExamGroup> BaseList = new List<ExamGroup>();
+
+		internal ExamGroups()
+		{
+		}
+
+		#region Public Methods and Operators
+
+		/// <summary>
+		/// No duplicate or null check is made.
+		/// </summary>
+		internal void Add(ExamGroup item)
+		{
+			BaseList.Add(item);
+		}
+
+		public ExamGroup this[int index]
+		{
+			get
+			{
+				return BaseList[index];
+			}
+		}
+
+		public bool Contains(ExamGroup item)
+		{
+			return BaseList.Contains(item);
+		}
+
+		public int Count
+		{
+			get
+			{
+				return BaseList.Count;
+			}
+		}
+
+		public IEnumerator<ExamGroup> GetEnumerator()
+		{
+			return BaseList.GetEnumerator();
+		}
+		#endregion
+
+		#region IEnumerable Members
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return this.GetEnumerator();
+		}
+		#endregion
+	}
+}
