@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -35,7 +37,8 @@ namespace HamCheck
 
 		/// <summary>
 		/// Reads an element file; a question's illustration is found by name in the element's
-		/// illustrations, and is null when no illustration has that name.
+		/// illustrations, and is null when no illustration has that name. Blank explanation text
+		/// fails here, as ExamExplanation refuses it.
 		/// </summary>
 		public static ExamElement Load(Stream stream)
 		{
@@ -66,8 +69,11 @@ namespace HamCheck
 
 					foreach (XmlElement questionNode in groupNode.SelectNodes("Question"))
 					{
+						XmlElement explanationNode = (XmlElement)questionNode.SelectSingleNode("Explanation");
+						ExamExplanation explanation = explanationNode == null ? null
+							: new ExamExplanation(Attribute(explanationNode, "text"), Picture(explanationNode));
 						ExamQuestion question = new ExamQuestion(Attribute(questionNode, "code"), Attribute(questionNode, "text"),
-							element.Illustrations[Attribute(questionNode, "illustration")]);
+							element.Illustrations[Attribute(questionNode, "illustration")], explanation);
 						group.Questions.Add(question);
 
 						foreach (XmlElement answerNode in questionNode.SelectNodes("Answer"))
@@ -79,6 +85,28 @@ namespace HamCheck
 			}
 
 			return element;
+		}
+
+		/// <summary>
+		/// One item for every question, in subelement, group and question order; each holds a copy
+		/// of the question's answers in stored order.
+		/// </summary>
+		public ReadOnlyCollection<ExamItem> GetExamItems()
+		{
+			List<ExamItem> items = new List<ExamItem>();
+
+			foreach (ExamSubelement subelement in Subelements)
+			{
+				foreach (ExamGroup group in subelement.Groups)
+				{
+					foreach (ExamQuestion question in group.Questions)
+					{
+						items.Add(new ExamItem(question, new List<ExamAnswer>(question.Answers).AsReadOnly(), group));
+					}
+				}
+			}
+
+			return items.AsReadOnly();
 		}
 		#endregion
 

@@ -4,12 +4,12 @@ using System.Diagnostics;
 namespace HamCheck
 {
 	/// <summary>
-	/// One question with its answers, and an illustration when it has one.
+	/// One question with its answers, and an illustration and explanation when it has them.
 	/// </summary>
 	[DebuggerDisplay("{Code}: {Text}")]
 	public class ExamQuestion
 	{
-		internal ExamQuestion(string code, string text, ExamIllustration illustration)
+		internal ExamQuestion(string code, string text, ExamIllustration illustration, ExamExplanation explanation)
 		{
 			if (code == null)
 				throw new ArgumentNullException("code", "Code cannot be null.");
@@ -19,8 +19,9 @@ namespace HamCheck
 
 			Code = code;
 			Text = text;
-			// Illustration may be null.
+			// Illustration and explanation may be null.
 			Illustration = illustration;
+			Explanation = explanation;
 			Answers = new ExamAnswers();
 		}
 
@@ -29,6 +30,7 @@ namespace HamCheck
 		public string Code { get; }
 		public string Text { get; }
 		public ExamIllustration Illustration { get; }
+		public ExamExplanation Explanation { get; }
 		public ExamAnswers Answers { get; }
 		#endregion
 	}

@@ -35,6 +35,41 @@ namespace HamCheck.Tests
 			Assert.Equal(4, question.Answers.Count);
 			Assert.Equal("Resistor", question.Answers[0].Text);
 			Assert.Equal(new[] { true, false, false, false }, question.Answers.Select(a => a.IsCorrect));
+			Assert.Null(question.Explanation);
+			Assert.StartsWith("A resistor", element.Subelements[1].Groups[0].Questions[0].Explanation.Text);
+		}
+
+		[Fact]
+		public void GetExamItemsGivesOneItemPerQuestionWithItsGroupAndAnswers()
+		{
+			ExamElement element = ExamElements.All[0];
+			ExamItem[] items = element.GetExamItems().ToArray();
+
+			Assert.Equal(new[] { "T1A01", "T1A02", "T6A01", "T6C02" }, items.Select(i => i.Question.Code));
+			ExamItem item = items[2];
+			Assert.Same(element.Subelements[1].Groups[0], item.Group);
+			Assert.Equal(item.Question.Answers, item.Answers);
+			Assert.Null(item.SelectedAnswerIndex);
+
+			item.SelectedAnswerIndex = 1;
+			Assert.True(item.Answers[item.SelectedAnswerIndex.Value].IsCorrect);
+			item.SelectedAnswerIndex = 0;
+			Assert.False(item.Answers[item.SelectedAnswerIndex.Value].IsCorrect);
+		}
+
+		[Fact]
+		public void LoadReadsExplanationsAndRefusesBlankText()
+		{
+			string question = "<Element number=\"2\" title=\"Technician\"><Subelement code=\"T5\" title=\"Electrical Principles\">"
+				+ "<Group code=\"T5A\" title=\"Current and voltage\"><Question code=\"T5A01\" text=\"Electrical current is measured in which unit?\">"
+				+ "<Answer text=\"Amperes\" correct=\"true\"/><Explanation text=\"{0}\" picture=\"" + Png + "\"/>"
+				+ "</Question></Group></Subelement></Element>";
+
+			ExamExplanation explanation = Load(string.Format(question, " Current is measured in amperes. ")).Subelements[0].Groups[0].Questions[0].Explanation;
+			Assert.Equal("Current is measured in amperes.", explanation.Text);
+			Assert.Equal(1, explanation.Illustration.Height);
+
+			Assert.Throws<ArgumentNullException>(() => Load(string.Format(question, "  ")));
 		}
 
 		[Fact]
