@@ -9,7 +9,7 @@ namespace HamCheck
 {
 	/// <summary>
 	/// Process-wide collection of every exam element found in the assembly's embedded XML
-	/// resources; built once on first access and never rebuilt.
+	/// resources; built on first access and never rebuilt once it has loaded in full.
 	/// </summary>
 	[DebuggerDisplay("{Count} elements")]
 	public class ExamElements: IEnumerable<ExamElement>
@@ -31,7 +31,7 @@ namespace HamCheck
 				// build and load a separate instance.
 				if (_all == null)
 				{
-					_all = new ExamElements();
+					ExamElements all = new ExamElements();
 
 					foreach (string resourceName in Assembly.GetExecutingAssembly().GetManifestResourceNames())
 					{
@@ -43,10 +43,12 @@ namespace HamCheck
 							{
 								// Elements appear in manifest resource order, which is not sorted
 								// by name.
-								_all.Add(ExamElement.Load(stream));
+								all.Add(ExamElement.Load(stream));
 							}
 						}
 					}
+
+					_all = all;
 				}
 
 				return _all;
