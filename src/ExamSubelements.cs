@@ -2,9 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.Xml.Serialization;
-
-using HamCheck;
 
 namespace HamCheck
 {
